@@ -885,6 +885,24 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         m_ConnectionPointContainer = (IConnectionPointContainer)container;
     }
 
+    /// <summary>
+    /// Unadvises every sink helper still attached and releases the connection point.
+    /// </summary>
+    public void Finalize()
+    {
+        Monitor.Enter(this);
+        try{
+        if (m_ConnectionPoint != null)
+        {
+            foreach (IDicomServerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
+            m_aEventSinkHelpers = null;
+        }
+        }catch(Exception){}finally{Monitor.Exit(this);}
+    }
+
     public void Dispose()
     {
         Finalize();

@@ -186,5 +186,7 @@ namespace DicomObjects
         /// </summary>
         [DispId(0x213), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), SpecialName]
         public virtual extern void set_OverlayVisible(short Overlay, bool p1);
+        [DispId(1)]
+        public virtual extern DicomAttributes Attributes { [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

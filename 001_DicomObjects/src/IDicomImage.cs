@@ -152,5 +152,7 @@ namespace DicomObjects
 		void SetPixelFileCompressed([MarshalAs(UnmanagedType.BStr)] string FileName, [In] double InitialOffset, [MarshalAs(UnmanagedType.BStr)] string TransferSyntax);
 		[DispId(230), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		void BurnInLabels();
+		[DispId(1)]
+		DicomAttributes Attributes { [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -46,6 +46,12 @@ namespace DicomObjects
         [DispId(0xd0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), SpecialName]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_UnicodeValue2([MarshalAs(UnmanagedType.Interface)] DicomDataSet RootDataSet);
+
+        [DispId(0)]
+        public virtual extern object Value { [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][return: MarshalAs(UnmanagedType.Struct)] get; }
+
+        [DispId(102)]
+        public virtual extern bool Exists { [DispId(102), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)] get; }
     }
 
     /// <summary>
@@ -59,9 +65,8 @@ namespace DicomObjects
         /// DispId 0 makes this the default member, which COM and late-bound callers use for indexer
         /// access.
         /// </summary>
-        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern DicomAttribute get__Item(int Group, int Element);
+        [DispId(0), IndexerName("_Item")]
+        public virtual extern DicomAttribute this[int Group, int Element] { [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         public virtual extern void Add(int Group, int Element, [MarshalAs(UnmanagedType.Struct)] object Value);

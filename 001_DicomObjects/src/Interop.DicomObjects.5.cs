@@ -316,5 +316,9 @@ namespace DicomObjects
         [DispId(101), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object VariantValue(bool Simplify);
+        [DispId(0)]
+        object Value { [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)] get; }
+        [DispId(102)]
+        bool Exists { [DispId(102), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; }
     }
 }

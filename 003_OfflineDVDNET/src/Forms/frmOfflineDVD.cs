@@ -1,4 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.Odbc;
+using System.Globalization;
+using System.IO;
+using DicomObjects;
 using IMAPI2.Interop;
 using OfflineDVD.NET.Classes;
 
@@ -17,6 +23,9 @@ namespace OfflineDVD.NET
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.ProgressBar progressBar;
         private System.Windows.Forms.ListBox lstStatus;
+        private System.ComponentModel.BackgroundWorker backgroundWorker;
+        // The last percent written that the status list shows.
+        private int lastPercent;
 
         public frmOfflineDVD()
         {
@@ -62,7 +71,8 @@ namespace OfflineDVD.NET
         // Every message goes to the status list and to the debug log.
         private void Status(string message)
         {
-            lstStatus.Items.Add(message);
+            foreach (string line in message.Split(new[] { Environment.NewLine }, StringSplitOptions.None))
+                lstStatus.Items.Add(line);
             lstStatus.TopIndex = lstStatus.Items.Count - 1;
             Tools.DebugLog(message);
         }
@@ -74,10 +84,284 @@ namespace OfflineDVD.NET
                 Status(Strings.PleaseSelectARecorder);
                 return;
             }
+            if (backgroundWorker.IsBusy)
+                return;
+            progressBar.Value = 0;
+            backgroundWorker.RunWorkerAsync(cboRecorders.SelectedItem);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            if (backgroundWorker.IsBusy)
+                backgroundWorker.CancelAsync();
+        }
+
+        // A message from the batch, shown by the window's thread.
+        private void Report(string message)
+        {
+            backgroundWorker.ReportProgress(-1, message);
+        }
+
+        private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            if (e.ProgressPercentage >= 0)
+                progressBar.Value = e.ProgressPercentage;
+            Status((string)e.UserState);
+        }
+
+        private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                Status(e.Error.Message);
+                Tools.ErrorLog(e.Error.ToString());
+            }
+            else if (e.Cancelled)
+                Status(Strings.ProcessCancelledByUser);
+            if (cboRecorders.SelectedItem != null)
+                lblMedia.Text = MediaDescription((Recorder)cboRecorders.SelectedItem);
+        }
+
+        private static OdbcConnection OpenSSTDB2()
+        {
+            var connection = new OdbcConnection("Driver={" + clsINI.ServerType + "};" + clsINI.ConString);
+            connection.Open();
+            return connection;
+        }
+
+        private static long FolderSize(string folder)
+        {
+            long size = 0;
+            foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                size += new FileInfo(file).Length;
+            return size;
+        }
+
+        private static string MB(long bytes)
+        {
+            return (bytes / (1024.0 * 1024.0)).ToString("0.00");
+        }
+
+        // The backup batch, on the background worker: the studies not yet on a disc that fit on
+        // one, staged with a DICOMDIR, burned twice, then marked with the discs' label.
+        private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            var recorder = (Recorder)e.Argument;
+            string label = DateTime.Now.ToString("yyyyMMddHHmm");
+            long dvdSize = long.Parse(clsINI.DVDSize) * 1024 * 1024;
+
+            OdbcConnection connection;
+            try
+            {
+                connection = OpenSSTDB2();
+            }
+            catch (Exception ex)
+            {
+                Report(string.Format(Strings.ConnectionTo0CouldNotBeEstablished, clsINI.Server));
+                Tools.ErrorLog(ex.Message);
+                return;
+            }
+            var studies = new List<Study>();
+            long total = 0;
+            using (connection)
+            using (var command = new OdbcCommand("SELECT StudyID, StudyDirectory, ArchivePath FROM Studies WHERE DVDName IS NULL ORDER BY StudyID", connection))
+            using (OdbcDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    var study = new Study { StudyID = reader[0].ToString(), StudyDirectory = reader[1].ToString(), ArchivePath = reader[2].ToString() };
+                    string folder = Path.Combine(study.ArchivePath, study.StudyDirectory);
+                    if (!Directory.Exists(folder))
+                    {
+                        Tools.NoFoundLog(folder);
+                        continue;
+                    }
+                    long size = FolderSize(folder);
+                    if (total + size > dvdSize)
+                        break;
+                    total += size;
+                    studies.Add(study);
+                }
+            }
+            if (studies.Count == 0)
+            {
+                Report(Strings.NoMoreStudiesAvailableForTheCurrentSettings);
+                return;
+            }
+            Report(string.Format(Strings.TotalDataToCopy0MB, MB(total)));
+            if (total < dvdSize * double.Parse(clsINI.RejectThreshold, CultureInfo.InvariantCulture) / 100)
+            {
+                Report(string.Format(Strings.TheMinimumDiskFillThreshold0IsNotReachedQuitting, clsINI.RejectThreshold));
+                return;
+            }
+            if (Cancelled(e))
+                return;
+
+            Report(Strings.PreparingFilesToBurn);
+            string dvd = Path.Combine(clsINI.TempPath, "DVD");
+            try
+            {
+                foreach (FileSystemInfo item in new DirectoryInfo(dvd).GetFileSystemInfos())
+                    Tools.DeleteFileSystemInfo(item);
+                foreach (Study study in studies)
+                {
+                    string target = Path.Combine(dvd, study.StudyDirectory);
+                    Directory.CreateDirectory(target);
+                    Tools.CopyFiles(Path.Combine(study.ArchivePath, study.StudyDirectory), "*", target);
+                }
+            }
+            catch (Exception ex)
+            {
+                Report(Strings.ThereWasAnErrorPreparingDataCheckYourConfiguration);
+                Tools.ErrorLog(ex.Message);
+                return;
+            }
+            Report(string.Format(Strings.TotalDataCopied0MB, MB(FolderSize(dvd))));
+            if (Cancelled(e))
+                return;
+
+            Report(Strings.CreatingDICOMDIR);
+            DicomImages images = new DicomImagesClass();
+            DicomDataSet dicomdir = new DicomDataSetClass();
+            foreach (string file in Directory.GetFiles(dvd, "*", SearchOption.AllDirectories))
+            {
+                try
+                {
+                    DicomImage image = images.ReadFile(file);
+                    string path = file.Substring(dvd.Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '\\');
+                    dicomdir.AddToDirectory(image, path, Tools.GetAttribute(image, "2", "10").ToString(), 0);
+                }
+                catch (Exception)
+                {
+                    Report(Strings.CouldNotReadFile + " " + file);
+                }
+            }
+            dicomdir.WriteDirectory(Path.Combine(dvd, "DICOMDIR"));
+
+            for (int copy = 0; copy < 2; copy++)
+            {
+                if (!WaitForBlankMedia(recorder, label))
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                Report(Strings.CreatingDiscImageFilesystem);
+                MsftFileSystemImage fileSystem = new MsftFileSystemImageClass();
+                fileSystem.ChooseImageDefaults(recorder.DiscRecorder);
+                fileSystem.VolumeName = label;
+                fileSystem.WorkingDirectory = Path.Combine(clsINI.TempPath, "DVDTemp");
+                fileSystem.Root.AddTree(dvd, false);
+                IFileSystemImageResult result = fileSystem.CreateResultImage();
+
+                Report(Strings.BurningDiskLabelled + " " + label);
+                MsftDiscFormat2Data discFormat = new MsftDiscFormat2DataClass();
+                discFormat.Recorder = recorder.DiscRecorder;
+                discFormat.ClientName = clsINI.ApplicationTitle;
+                discFormat.Update += discFormat_Update;
+                lastPercent = -1;
+                try
+                {
+                    discFormat.Write(result.ImageStream);
+                }
+                catch (Exception) when (backgroundWorker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                finally
+                {
+                    discFormat.Update -= discFormat_Update;
+                }
+                recorder.DiscRecorder.EjectMedia();
+                Report(clsINI.MSGDVDName + " " + label);
+            }
+
+            using (connection = OpenSSTDB2())
+            using (var command = new OdbcCommand("UPDATE Studies SET DVDName = ? WHERE StudyID = ?", connection))
+            {
+                command.Parameters.AddWithValue("DVDName", label);
+                command.Parameters.AddWithValue("StudyID", "");
+                foreach (Study study in studies)
+                {
+                    command.Parameters[1].Value = study.StudyID;
+                    command.ExecuteNonQuery();
+                }
+            }
+            Report(Strings.TwoBackupCopiesCreated);
+            Report(Strings.DoneWithBackupPressStartForNextBatchOrExitApplication);
+            Tools.WriteReady();
+        }
+
+        private bool Cancelled(DoWorkEventArgs e)
+        {
+            e.Cancel = backgroundWorker.CancellationPending;
+            return e.Cancel;
+        }
+
+        // Waits until the recorder holds a blank disc that it can write; false when cancelled.
+        private bool WaitForBlankMedia(Recorder recorder, string label)
+        {
+            MsftDiscFormat2Data discFormat = new MsftDiscFormat2DataClass();
+            discFormat.Recorder = recorder.DiscRecorder;
+            string shown = null;
+            while (!backgroundWorker.CancellationPending)
+            {
+                string problem = !discFormat.IsCurrentMediaSupported(recorder.DiscRecorder) ? Strings.WrongTypeOfMediaOrMissingMediaInDrive
+                    : !discFormat.MediaHeuristicallyBlank ? Strings.CurrentMediaIsNotBlankPleaseInsertABlankDVDDisc : null;
+                if (problem == null)
+                    return true;
+                if (shown == null)
+                {
+                    Report(clsINI.MSGDVDInsert);
+                    Report(string.Format(Strings.BurnerNotReadyInsertBlankDVDAndLabelIt0AfterBurningOrCancelTheProcess, label));
+                }
+                if (problem != shown)
+                    Report(problem);
+                shown = problem;
+                System.Threading.Thread.Sleep(500);
+            }
+            return false;
+        }
+
+        // IMAPI2's progress while a disc is written; a cancelled batch stops the write here.
+        private void discFormat_Update(object sender, object progress)
+        {
+            if (backgroundWorker.CancellationPending)
+                ((MsftDiscFormat2Data)sender).CancelWrite();
+            var args = (IDiscFormat2DataEventArgs)progress;
+            switch (args.CurrentAction)
+            {
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_VALIDATING_MEDIA:
+                    Report(Strings.ValidatingCurrentMedia);
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_FORMATTING_MEDIA:
+                    Report(Strings.FormattingMedia);
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_INITIALIZING_HARDWARE:
+                    Report(Strings.InitializingHardware);
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_CALIBRATING_POWER:
+                    Report(Strings.OptimizingLaserIntensity);
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_WRITING_DATA:
+                    int percent = args.SectorCount > 0 ? (int)(100L * (args.LastWrittenLba - args.StartLba) / args.SectorCount) : 0;
+                    if (percent == lastPercent)
+                        break;
+                    lastPercent = percent;
+                    backgroundWorker.ReportProgress(percent, args.RemainingTime > 0
+                        ? string.Format(Strings.Progress01, percent, TimeSpan.FromSeconds(args.RemainingTime))
+                        : string.Format(Strings.Progress0, percent));
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_FINALIZATION:
+                    Report(Strings.FinalizingWriting);
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_COMPLETED:
+                    Report(Strings.Completed);
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_VERIFYING:
+                    Report(Strings.Verifying);
+                    break;
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -98,6 +382,7 @@ namespace OfflineDVD.NET
             this.btnCancel = new System.Windows.Forms.Button();
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.lstStatus = new System.Windows.Forms.ListBox();
+            this.backgroundWorker = new System.ComponentModel.BackgroundWorker();
             this.SuspendLayout();
             this.cboRecorders.Name = "cboRecorders";
             this.cboRecorders.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -122,6 +407,11 @@ namespace OfflineDVD.NET
             this.lstStatus.HorizontalScrollbar = true;
             this.lstStatus.Location = new System.Drawing.Point(12, 76);
             this.lstStatus.Size = new System.Drawing.Size(608, 290);
+            this.backgroundWorker.WorkerReportsProgress = true;
+            this.backgroundWorker.WorkerSupportsCancellation = true;
+            this.backgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_DoWork);
+            this.backgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker_ProgressChanged);
+            this.backgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker_RunWorkerCompleted);
             this.Controls.Add(this.cboRecorders);
             this.Controls.Add(this.lblMedia);
             this.Controls.Add(this.btnStart);

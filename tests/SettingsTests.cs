@@ -19,6 +19,16 @@ namespace OfflineDVD.NET.Tests
             return path;
         }
 
+        // The settings window, opened on the settings as loaded.
+        static fConfig ShowConfig()
+        {
+            clsINI.LoadINIValues();
+            var form = new fConfig();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
         [Fact]
         public void ApplicationInitReadsTheIniAndMakesTheWorkingFolders()
         {
@@ -74,10 +84,7 @@ namespace OfflineDVD.NET.Tests
             App.Run(() =>
             {
                 var ini = CopyOfIni();
-                clsINI.LoadINIValues();
-                var form = new fConfig();
-                form.Show();
-                Application.DoEvents();
+                var form = ShowConfig();
                 var server = (TextBox)form.Controls.Find("txtServer", true)[0];
                 Assert.Equal("localhost", server.Text);
 
@@ -101,10 +108,7 @@ namespace OfflineDVD.NET.Tests
             App.Run(() =>
             {
                 var ini = CopyOfIni();
-                clsINI.LoadINIValues();
-                var form = new fConfig();
-                form.Show();
-                Application.DoEvents();
+                var form = ShowConfig();
                 ((TextBox)form.Controls.Find("txtServer", true)[0]).Text = "other";
                 ((Button)form.Controls.Find("btnCancel", true)[0]).PerformClick();
                 Application.DoEvents();

@@ -17,7 +17,6 @@ namespace IMAPI2.Interop
 {
     public enum IMAPI_PROFILE_TYPE
     {
-        IMAPI_PROFILE_TYPE_INVALID = 0x0,
         IMAPI_PROFILE_TYPE_CD_RECORDABLE = 0x9,
         IMAPI_PROFILE_TYPE_CD_REWRITABLE = 0xa,
         IMAPI_PROFILE_TYPE_DVDROM = 0x10,
@@ -60,26 +59,11 @@ namespace IMAPI2.Interop
             get { return Environment.GetEnvironmentVariable("IMAPI2_DRIVES") ?? ""; }
         }
 
-        public int Count
-        {
-            get { return Ids().Length; }
-        }
-
-        public string this[int index]
-        {
-            get { return Ids()[index]; }
-        }
-
         public IEnumerator GetEnumerator()
         {
-            return Ids().GetEnumerator();
-        }
-
-        static string[] Ids()
-        {
             if (!Directory.Exists(Drives))
-                return new string[0];
-            return Directory.GetDirectories(Drives).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+                return new string[0].GetEnumerator();
+            return Directory.GetDirectories(Drives).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).GetEnumerator();
         }
     }
 

@@ -21,7 +21,7 @@ namespace DicomObjects
         /// carried as int; for example, Patient's Name is Group 0x0010, Element 0x0010.
         /// </summary>
         [DispId(0)]
-        [System.Runtime.CompilerServices.IndexerName("_Item")]
+        [IndexerName("_Item")]
         DicomAttribute this[int Group, int Element] { [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)][return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [DispId(3)]

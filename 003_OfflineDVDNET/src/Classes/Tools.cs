@@ -368,7 +368,8 @@ namespace OfflineDVD.NET.Classes
             try
             {
                 decompiler.Start();
-                var decompOutput = decompiler.StandardOutput.ReadToEnd();
+                // Standard output is drained in the background, so the wait below can time out.
+                decompiler.BeginOutputReadLine();
                 if (!decompiler.WaitForExit(waitTimeout))
                 {
                     // A program that runs past the timeout is killed and counted as a failure.

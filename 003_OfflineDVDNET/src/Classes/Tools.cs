@@ -217,17 +217,17 @@ namespace OfflineDVD.NET.Classes
             // Parsed as hex, so "18" and "1600" become 24 and 5632.
             int dcmgroup = int.Parse(group, System.Globalization.NumberStyles.HexNumber);
             int dcmelement = int.Parse(element, System.Globalization.NumberStyles.HexNumber);
-            IDicomAttribute attempt = image.Attributes[dcmgroup, dcmelement] as IDicomAttribute;
+            IDicomAttribute attribute = image.Attributes[dcmgroup, dcmelement];
 
             // Exists separates an element that is absent from one that is present but empty.
-            return attempt.Exists;
+            return attribute.Exists;
         }
 
         public static void SetAttribute(DicomImage image, string group, string element, string value)
         {
             int dcmgroup = int.Parse(group, System.Globalization.NumberStyles.HexNumber);
             int dcmelement = int.Parse(element, System.Globalization.NumberStyles.HexNumber);
-            IDicomAttributes attributes = image.Attributes as IDicomAttributes;
+            IDicomAttributes attributes = image.Attributes;
 
             // Removing first means Add always starts from an absent element.
             attributes.Remove(dcmgroup, dcmelement);
@@ -238,8 +238,8 @@ namespace OfflineDVD.NET.Classes
         {
             int dcmgroup = int.Parse(group, System.Globalization.NumberStyles.HexNumber);
             int dcmelement = int.Parse(element, System.Globalization.NumberStyles.HexNumber);
-            IDicomAttributes attributes = image.Attributes as IDicomAttributes;
-            IDicomAttribute attribute = attributes[dcmgroup, dcmelement] as IDicomAttribute;
+            IDicomAttributes attributes = image.Attributes;
+            IDicomAttribute attribute = attributes[dcmgroup, dcmelement];
             // Always returns a string despite the object return type. An element with no value
             // throws here, and GetStudyDate relies on that exception.
             return attribute.Value.ToString();
@@ -281,26 +281,26 @@ namespace OfflineDVD.NET.Classes
         public static bool StartProcessWithSTDOut(string executable, string arguments)
         {
             var exitCode = 0;
-            var decompiler = new System.Diagnostics.Process();
+            var process = new System.Diagnostics.Process();
 
-            decompiler.StartInfo.RedirectStandardInput = false;
-            decompiler.StartInfo.RedirectStandardOutput = true;
-            decompiler.StartInfo.UseShellExecute = false;
-            decompiler.StartInfo.FileName = executable;
-            decompiler.StartInfo.Arguments = arguments;
-            decompiler.StartInfo.CreateNoWindow = true;
-            decompiler.StartInfo.Verb = "runas";
+            process.StartInfo.RedirectStandardInput = false;
+            process.StartInfo.RedirectStandardOutput = true;
+            process.StartInfo.UseShellExecute = false;
+            process.StartInfo.FileName = executable;
+            process.StartInfo.Arguments = arguments;
+            process.StartInfo.CreateNoWindow = true;
+            process.StartInfo.Verb = "runas";
 
 
             try
             {
-                decompiler.Start();
+                process.Start();
                 // Standard output is read to the end before waiting. If the program filled the
                 // pipe while nobody read it, it would block and WaitForExit would never return.
-                var decompOutput = decompiler.StandardOutput.ReadToEnd();
-                decompiler.WaitForExit();
-                exitCode = decompiler.ExitCode;
-                decompiler.Close();
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                exitCode = process.ExitCode;
+                process.Close();
             }
             catch { exitCode = 1; }
             // A start failure and a non-zero exit code both report false.
@@ -355,32 +355,32 @@ namespace OfflineDVD.NET.Classes
         public static bool StartProcessWithSTDOut(string executable, string arguments, int waitTimeout)
         {
             var exitCode = 0;
-            var decompiler = new System.Diagnostics.Process();
-            decompiler.StartInfo.WorkingDirectory = GetApplicationPath();
-            decompiler.StartInfo.RedirectStandardInput = false;
-            decompiler.StartInfo.RedirectStandardOutput = true;
-            decompiler.StartInfo.UseShellExecute = false;
-            decompiler.StartInfo.FileName = executable;
-            decompiler.StartInfo.Arguments = arguments;
-            decompiler.StartInfo.CreateNoWindow = true;
-            decompiler.StartInfo.Verb = "runas";
+            var process = new System.Diagnostics.Process();
+            process.StartInfo.WorkingDirectory = GetApplicationPath();
+            process.StartInfo.RedirectStandardInput = false;
+            process.StartInfo.RedirectStandardOutput = true;
+            process.StartInfo.UseShellExecute = false;
+            process.StartInfo.FileName = executable;
+            process.StartInfo.Arguments = arguments;
+            process.StartInfo.CreateNoWindow = true;
+            process.StartInfo.Verb = "runas";
 
             try
             {
-                decompiler.Start();
+                process.Start();
                 // Standard output is drained in the background, so the wait below can time out.
-                decompiler.BeginOutputReadLine();
-                if (!decompiler.WaitForExit(waitTimeout))
+                process.BeginOutputReadLine();
+                if (!process.WaitForExit(waitTimeout))
                 {
                     // A program that runs past the timeout is killed and counted as a failure.
-                    decompiler.Kill();
+                    process.Kill();
                     exitCode = 1;
                 }
                 else
                 {
-                    exitCode = decompiler.ExitCode;
+                    exitCode = process.ExitCode;
                 }
-                decompiler.Close();
+                process.Close();
             }
             catch { exitCode = 1; }
 

@@ -14,14 +14,14 @@ namespace OfflineDVD.NET.Classes {
         public static Boolean Compress;
         public static string ConString;
         public static string ApplicationTitle;
-        private static string _IINIFilePath;
+        private static string _INIFilePath;
         public static string RejectThreshold;
         public static string BurnerID;
         public static string INIFilePath {
             set {
-                _IINIFilePath = value;
+                _INIFilePath = value;
                 // Sets the path on INIMain too, since every read and write below goes through
-                // INIMain's own path, not _IINIFilePath.
+                // INIMain's own path, not _INIFilePath.
                 INILibrary.NET.INIMain.INIFilePath = value;
             }
         }
@@ -41,9 +41,9 @@ namespace OfflineDVD.NET.Classes {
             RejectThreshold = INIMain.GetIniString("CONFIG", "RejectPercent", "50");
             // Only the exact text "0" reads as false; "1", "yes", an empty value or anything else
             // gives true.
-            Archive = Convert.ToBoolean((INIMain.GetIniString("CONFIG", "Archive", "0") == "0" ? "False" : "True"));
-            AuthBurn = Convert.ToBoolean((INIMain.GetIniString("CONFIG", "AuthBurn", "0") == "0" ? "False" : "True"));
-            Compress = Convert.ToBoolean((INIMain.GetIniString("CONFIG", "Compress", "0") == "0" ? "False" : "True"));
+            Archive = INIMain.GetIniString("CONFIG", "Archive", "0") != "0";
+            AuthBurn = INIMain.GetIniString("CONFIG", "AuthBurn", "0") != "0";
+            Compress = INIMain.GetIniString("CONFIG", "Compress", "0") != "0";
             // Built from Server as read here, so after Server changes, ConString stays stale until
             // LoadINIValues runs again.
             ConString = "Server=" + Server + ";uid=<DB_USER>;pwd=<DB_PASSWORD>;Database=SSTDB2";

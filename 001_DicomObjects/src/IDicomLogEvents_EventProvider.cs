@@ -23,7 +23,7 @@ namespace DicomObjects
             // Asks the container for the connection point of the event interface identified by
             // guid. The container hands it back in CP.
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out CP);
-            m_ConnectionPoint = (IConnectionPoint)CP;
+            m_ConnectionPoint = CP;
             m_aEventSinkHelpers = new ArrayList();
         }
 

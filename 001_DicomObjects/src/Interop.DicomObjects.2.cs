@@ -20,95 +20,96 @@ public sealed class IDicomServerEvents_SinkHelper : IDicomServerEvents
         /// created for.
         /// </summary>
         public IDicomServerEvents_QueryRequestEventHandler m_QueryRequestDelegate = null;
-        public void QueryRequest(DicomConnection a)
+        public void QueryRequest(DicomConnection Connection)
         {
             // The server calls every advised sink for every event, so the null check is what drops
             // events this helper does not handle. It also covers the moment between Advise and the
             // delegate being assigned.
             if (m_QueryRequestDelegate != null)
-                m_QueryRequestDelegate(a);
+                m_QueryRequestDelegate(Connection);
         }
         public IDicomServerEvents_ImageReceivedEventHandler m_ImageReceivedDelegate = null;
         /// <summary>
-        /// c is passed by ref so the handler's value goes back to the server once the call returns.
+        /// Status is passed by ref so the handler's value goes back to the server once the call
+        /// returns.
         /// </summary>
-        public void ImageReceived(DicomImage a, int b, ref int c)
+        public void ImageReceived(DicomImage ReceivedImage, int Association, ref int Status)
         {
             if (m_ImageReceivedDelegate != null)
-                m_ImageReceivedDelegate(a, b, ref c);
+                m_ImageReceivedDelegate(ReceivedImage, Association, ref Status);
         }
         public IDicomServerEvents_InfoMessageEventHandler m_InfoMessageDelegate = null;
-        public void InfoMessage(short a, string b)
+        public void InfoMessage(short InfoType, string Text)
         {
             if (m_InfoMessageDelegate != null)
-                m_InfoMessageDelegate(a, b);
+                m_InfoMessageDelegate(InfoType, Text);
         }
         public IDicomServerEvents_EventReportEventHandler m_EventReportDelegate = null;
         /// <summary>
-        /// d is by ref, so a value the handler sets is returned to the server.
+        /// Status is by ref, so a value the handler sets is returned to the server.
         /// </summary>
-        public void EventReport(DicomConnection a, short b, DicomDataSet c, ref int d)
+        public void EventReport(DicomConnection Connection, short EventID, DicomDataSet dataset, ref int Status)
         {
             if (m_EventReportDelegate != null)
-                m_EventReportDelegate(a, b, c, ref d);
+                m_EventReportDelegate(Connection, EventID, dataset, ref Status);
         }
         public IDicomServerEvents_AssociationRequestEventHandler m_AssociationRequestDelegate = null;
         /// <summary>
-        /// e is by ref, so the handler's choice is returned to the server once the call returns.
-        /// With no handler, e keeps whatever the server passed in.
+        /// isOK is by ref, so the handler's choice is returned to the server once the call returns.
+        /// With no handler, isOK keeps whatever the server passed in.
         /// </summary>
-        public void AssociationRequest(string a, string b, string c, int d, ref bool e, DicomContexts f)
+        public void AssociationRequest(string CallingAE, string CalledAE, string CallingIPAddress, int Association, ref bool isOK, DicomContexts Contexts)
         {
             if (m_AssociationRequestDelegate != null)
-                m_AssociationRequestDelegate(a, b, c, d, ref e, f);
+                m_AssociationRequestDelegate(CallingAE, CalledAE, CallingIPAddress, Association, ref isOK, Contexts);
         }
         public IDicomServerEvents_ActionCompleteEventHandler m_ActionCompleteDelegate = null;
-        public void ActionComplete(DicomConnection a, string b, object c, bool d, string e)
+        public void ActionComplete(DicomConnection Connection, string Action, object Tag, bool Success, string ErrorMessage)
         {
             if (m_ActionCompleteDelegate != null)
-                m_ActionCompleteDelegate(a, b, c, d, e);
+                m_ActionCompleteDelegate(Connection, Action, Tag, Success, ErrorMessage);
         }
         public IDicomServerEvents_ImageReceivedAsyncEventHandler m_ImageReceivedAsyncDelegate = null;
-        public void ImageReceivedAsync(DicomConnection a, DicomImage b)
+        public void ImageReceivedAsync(DicomConnection Connection, DicomImage Image)
         {
             if (m_ImageReceivedAsyncDelegate != null)
-                m_ImageReceivedAsyncDelegate(a, b);
+                m_ImageReceivedAsyncDelegate(Connection, Image);
         }
         public IDicomServerEvents_NormalisedReceivedEventHandler m_NormalisedReceivedDelegate = null;
-        public void NormalisedReceived(DicomConnection a)
+        public void NormalisedReceived(DicomConnection Connection)
         {
             if (m_NormalisedReceivedDelegate != null)
-                m_NormalisedReceivedDelegate(a);
+                m_NormalisedReceivedDelegate(Connection);
         }
         public IDicomServerEvents_VerifyReceivedEventHandler m_VerifyReceivedDelegate = null;
         /// <summary>
-        /// a is by ref, so the handler's value goes back to the server.
+        /// Status is by ref, so the handler's value goes back to the server.
         /// </summary>
-        public void VerifyReceived(ref int a)
+        public void VerifyReceived(ref int Status)
         {
             if (m_VerifyReceivedDelegate != null)
-                m_VerifyReceivedDelegate(ref a);
+                m_VerifyReceivedDelegate(ref Status);
         }
         public IDicomServerEvents_AssociationRequest2EventHandler m_AssociationRequest2Delegate = null;
         /// <summary>
-        /// b is by ref, so the handler's value goes back to the server.
+        /// isOK is by ref, so the handler's value goes back to the server.
         /// </summary>
-        public void AssociationRequest2(DicomConnection a, ref bool b)
+        public void AssociationRequest2(DicomConnection Connection, ref bool isOK)
         {
             if (m_AssociationRequest2Delegate != null)
-                m_AssociationRequest2Delegate(a, ref b);
+                m_AssociationRequest2Delegate(Connection, ref isOK);
         }
         public IDicomServerEvents_AssociationClosedEventHandler m_AssociationClosedDelegate = null;
-        public void AssociationClosed(DicomConnection a)
+        public void AssociationClosed(DicomConnection Connection)
         {
             if (m_AssociationClosedDelegate != null)
-                m_AssociationClosedDelegate(a);
+                m_AssociationClosedDelegate(Connection);
         }
         public IDicomServerEvents_ActionUpdateEventHandler m_ActionUpdateDelegate = null;
-        public void ActionUpdate(DicomConnection a, string b, object c, string d, int e, int f, int g)
+        public void ActionUpdate(DicomConnection Connection, string Action, object Tag, string ResponseType, int LastResponse, int LastDataSet, int LastImage)
         {
             if (m_ActionUpdateDelegate != null)
-                m_ActionUpdateDelegate(a, b, c, d, e, f, g);
+                m_ActionUpdateDelegate(Connection, Action, Tag, ResponseType, LastResponse, LastDataSet, LastImage);
         }
         /// <summary>
         /// Cookie from IConnectionPoint.Advise. Unadvise needs it to detach this exact sink.
@@ -145,16 +146,13 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
     /// </summary>
     private void Init()
     {
-        IConnectionPoint tmp0;
-        IConnectionPoint tmp1=null;
-        Guid tmp2;
-        tmp2=new Guid(new byte[]{0x40,0x68,0x71,0x60,0xbf,0x3a,0xd1,0x11,0xa3,0x95,0x0,0x40,0xc7,0x11,0x6,0x6c});
+        IConnectionPoint pConnectionPoint=null;
+        Guid sinkid;
+        sinkid=new Guid(new byte[]{0x40,0x68,0x71,0x60,0xbf,0x3a,0xd1,0x11,0xa3,0x95,0x0,0x40,0xc7,0x11,0x6,0x6c});
         // If the container has no connection point for this interface, the call fails here and the
         // add that triggered it does not subscribe.
-        m_ConnectionPointContainer.FindConnectionPoint(ref tmp2,out tmp1);
-        tmp0 = (IConnectionPoint) tmp1;
-        
-        m_ConnectionPoint = tmp0;
+        m_ConnectionPointContainer.FindConnectionPoint(ref sinkid,out pConnectionPoint);
+        m_ConnectionPoint = pConnectionPoint;
         // A fresh list replaces any earlier one, because the last remove nulls it together with
         // the connection point.
         m_aEventSinkHelpers = new ArrayList();
@@ -174,16 +172,16 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp3;
-        int tmp4;
-        tmp3=new IDicomServerEvents_SinkHelper();
-        tmp4=0;
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
         // Advise comes before the list entry. If it throws, the helper is never tracked, so there
         // is nothing to unadvise.
-        m_ConnectionPoint.Advise(tmp3,out tmp4);
-        tmp3.m_dwCookie = tmp4;
-        tmp3.m_QueryRequestDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp3);
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_QueryRequestDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
     }
@@ -205,16 +203,16 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
             // never visited.
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp5;
-                tmp5=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
                 // Delegate equality compares target and method. With duplicate subscriptions, each
                 // remove takes out one of them.
-                if (tmp5.m_QueryRequestDelegate != null && tmp5.m_QueryRequestDelegate.Equals(TempDelegate))
+                if (helper.m_QueryRequestDelegate != null && helper.m_QueryRequestDelegate.Equals(TempDelegate))
                 {
                     // The helper leaves the list before Unadvise, so even if Unadvise throws, the
                     // helper stays gone from the list.
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp5.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     // count was read before RemoveAt, so a value of 1 means the list is now empty.
                     // For example, with one handler, count is 1 and removing it releases
                     // everything.
@@ -248,14 +246,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp6;
-        int tmp7;
-        tmp6=new IDicomServerEvents_SinkHelper();
-        tmp7=0;
-        m_ConnectionPoint.Advise(tmp6,out tmp7);
-        tmp6.m_dwCookie = tmp7;
-        tmp6.m_ImageReceivedDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp6);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_ImageReceivedDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
        
         }finally{Monitor.Exit(this);}
     }
@@ -273,12 +271,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp8;
-                tmp8=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp8.m_ImageReceivedDelegate != null && tmp8.m_ImageReceivedDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_ImageReceivedDelegate != null && helper.m_ImageReceivedDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp8.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -306,14 +304,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp9;
-        int tmp10;
-        tmp9=new IDicomServerEvents_SinkHelper();
-        tmp10=0;
-        m_ConnectionPoint.Advise(tmp9,out tmp10);
-        tmp9.m_dwCookie = tmp10;
-        tmp9.m_InfoMessageDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp9);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_InfoMessageDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
         
@@ -332,12 +330,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp11;
-                tmp11=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp11.m_InfoMessageDelegate != null && tmp11.m_InfoMessageDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_InfoMessageDelegate != null && helper.m_InfoMessageDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp11.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -363,14 +361,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp12;
-        int tmp13;
-        tmp12=new IDicomServerEvents_SinkHelper();
-        tmp13=0;
-        m_ConnectionPoint.Advise(tmp12,out tmp13);
-        tmp12.m_dwCookie = tmp13;
-        tmp12.m_EventReportDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp12);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_EventReportDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
         
@@ -389,12 +387,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp14;
-                tmp14=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp14.m_EventReportDelegate != null && tmp14.m_EventReportDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_EventReportDelegate != null && helper.m_EventReportDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp14.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -420,14 +418,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp15;
-        int tmp16;
-        tmp15=new IDicomServerEvents_SinkHelper();
-        tmp16=0;
-        m_ConnectionPoint.Advise(tmp15,out tmp16);
-        tmp15.m_dwCookie = tmp16;
-        tmp15.m_AssociationRequestDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp15);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_AssociationRequestDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
         
@@ -446,12 +444,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp17;
-                tmp17=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp17.m_AssociationRequestDelegate != null && tmp17.m_AssociationRequestDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_AssociationRequestDelegate != null && helper.m_AssociationRequestDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp17.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -479,14 +477,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp18;
-        int tmp19;
-        tmp18=new IDicomServerEvents_SinkHelper();
-        tmp19=0;
-        m_ConnectionPoint.Advise(tmp18,out tmp19);
-        tmp18.m_dwCookie = tmp19;
-        tmp18.m_ActionCompleteDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp18);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_ActionCompleteDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         
         
@@ -507,12 +505,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp20;
-                tmp20=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp20.m_ActionCompleteDelegate != null && tmp20.m_ActionCompleteDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_ActionCompleteDelegate != null && helper.m_ActionCompleteDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp20.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -542,14 +540,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp21;
-        int tmp22;
-        tmp21=new IDicomServerEvents_SinkHelper();
-        tmp22=0;
-        m_ConnectionPoint.Advise(tmp21,out tmp22);
-        tmp21.m_dwCookie = tmp22;
-        tmp21.m_ImageReceivedAsyncDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp21);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_ImageReceivedAsyncDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
         
@@ -568,12 +566,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp23;
-                tmp23=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp23.m_ImageReceivedAsyncDelegate != null && tmp23.m_ImageReceivedAsyncDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_ImageReceivedAsyncDelegate != null && helper.m_ImageReceivedAsyncDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp23.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -599,14 +597,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp24;
-        int tmp25;
-        tmp24=new IDicomServerEvents_SinkHelper();
-        tmp25=0;
-        m_ConnectionPoint.Advise(tmp24,out tmp25);
-        tmp24.m_dwCookie = tmp25;
-        tmp24.m_NormalisedReceivedDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp24);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_NormalisedReceivedDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
         
@@ -624,12 +622,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp26;
-                tmp26=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp26.m_NormalisedReceivedDelegate != null && tmp26.m_NormalisedReceivedDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_NormalisedReceivedDelegate != null && helper.m_NormalisedReceivedDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp26.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -656,14 +654,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp27;
-        int tmp28;
-        tmp27=new IDicomServerEvents_SinkHelper();
-        tmp28=0;
-        m_ConnectionPoint.Advise(tmp27,out tmp28);
-        tmp27.m_dwCookie = tmp28;
-        tmp27.m_VerifyReceivedDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp27);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_VerifyReceivedDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
         
@@ -682,12 +680,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp29;
-                tmp29=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp29.m_VerifyReceivedDelegate != null && tmp29.m_VerifyReceivedDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_VerifyReceivedDelegate != null && helper.m_VerifyReceivedDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp29.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -714,14 +712,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp30;
-        int tmp31;
-        tmp30=new IDicomServerEvents_SinkHelper();
-        tmp31=0;
-        m_ConnectionPoint.Advise(tmp30,out tmp31);
-        tmp30.m_dwCookie = tmp31;
-        tmp30.m_AssociationRequest2Delegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp30);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_AssociationRequest2Delegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
         
@@ -740,12 +738,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp32;
-                tmp32=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp32.m_AssociationRequest2Delegate != null && tmp32.m_AssociationRequest2Delegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_AssociationRequest2Delegate != null && helper.m_AssociationRequest2Delegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp32.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -772,14 +770,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp33;
-        int tmp34;
-        tmp33=new IDicomServerEvents_SinkHelper();
-        tmp34=0;
-        m_ConnectionPoint.Advise(tmp33,out tmp34);
-        tmp33.m_dwCookie = tmp34;
-        tmp33.m_AssociationClosedDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp33);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_AssociationClosedDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         
         }finally{Monitor.Exit(this);}
@@ -798,12 +796,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp35;
-                tmp35=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp35.m_AssociationClosedDelegate != null && tmp35.m_AssociationClosedDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_AssociationClosedDelegate != null && helper.m_AssociationClosedDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp35.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -830,14 +828,14 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         if (m_ConnectionPoint == null)
             Init();
 
-        IDicomServerEvents_SinkHelper tmp36;
-        int tmp37;
-        tmp36=new IDicomServerEvents_SinkHelper();
-        tmp37=0;
-        m_ConnectionPoint.Advise(tmp36,out tmp37);
-        tmp36.m_dwCookie = tmp37;
-        tmp36.m_ActionUpdateDelegate = TempDelegate;
-        m_aEventSinkHelpers.Add(tmp36);
+        IDicomServerEvents_SinkHelper helper;
+        int cookie;
+        helper=new IDicomServerEvents_SinkHelper();
+        cookie=0;
+        m_ConnectionPoint.Advise(helper,out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_ActionUpdateDelegate = TempDelegate;
+        m_aEventSinkHelpers.Add(helper);
         
         }finally{Monitor.Exit(this);}
         
@@ -855,12 +853,12 @@ internal sealed class IDicomServerEvents_EventProvider : IDicomServerEvents_Even
         {
             for (int i = 0, count = m_aEventSinkHelpers.Count; i < count; i++)
             {
-                IDicomServerEvents_SinkHelper tmp38;
-                tmp38=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
-                if (tmp38.m_ActionUpdateDelegate != null && tmp38.m_ActionUpdateDelegate.Equals(TempDelegate))
+                IDicomServerEvents_SinkHelper helper;
+                helper=((IDicomServerEvents_SinkHelper) m_aEventSinkHelpers[i]);
+                if (helper.m_ActionUpdateDelegate != null && helper.m_ActionUpdateDelegate.Equals(TempDelegate))
                 {
                     m_aEventSinkHelpers.RemoveAt(i);
-                    m_ConnectionPoint.Unadvise(tmp38.m_dwCookie);
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                     if (count == 1)
                     {
                         Marshal.ReleaseComObject(m_ConnectionPoint);

@@ -49,7 +49,7 @@ namespace DicomObjects {
             // A failing HRESULT here surfaces as an exception before either field is assigned, so
             // m_ConnectionPoint stays null and the next add tries the lookup again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref sinkid, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             // Created only after the lookup returns, which keeps the list and the connection point
             // set together.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

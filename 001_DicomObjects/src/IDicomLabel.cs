@@ -4,13 +4,13 @@ namespace DicomObjects
 {
 
     /// <summary>
-    /// Dispatch-only COM interface: InterfaceType 2 means calls go through IDispatch by DispId, so
-    /// the DispId values must match the component's type library, not the member order.
+    /// Dispatch-only COM interface: InterfaceIsIDispatch means calls go through IDispatch by DispId,
+    /// so the DispId values must match the component's type library, not the member order.
     /// </summary>
     [ComImport,
     Guid("FC53E7F3-A314-11D2-A46E-0040C711066C"),
-    TypeLibType((short)0x1000),
-    InterfaceType((short)2)]
+    TypeLibType(TypeLibTypeFlags.FDispatchable),
+    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomLabel
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

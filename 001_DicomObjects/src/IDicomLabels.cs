@@ -9,8 +9,8 @@ namespace DicomObjects
     /// </summary>
     [ComImport,
     Guid("FC53E7F6-A314-11D2-A46E-0040C711066C"),
-    TypeLibType((short)0x1000),
-    InterfaceType((short)2)]
+    TypeLibType(TypeLibTypeFlags.FDispatchable),
+    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomLabels
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

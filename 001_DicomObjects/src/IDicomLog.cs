@@ -4,13 +4,13 @@ namespace DicomObjects
 {
 
     /// <summary>
-    /// TypeLibType 0x1010 differs from the 0x1000 used by the other interfaces here, so flags must
-    /// be copied per interface rather than assumed shared.
+    /// TypeLibType adds FHidden to the FDispatchable used by the other interfaces here, so flags
+    /// must be copied per interface rather than assumed shared.
     /// </summary>
     [ComImport,
     Guid("10834995-085E-481C-A787-8256D48016BA"),
-    TypeLibType((short)0x1010),
-    InterfaceType((short)2)]
+    TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden),
+    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomLog
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

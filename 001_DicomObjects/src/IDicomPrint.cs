@@ -9,8 +9,8 @@ namespace DicomObjects
     /// </summary>
     [ComImport,
     Guid("0B42B6BA-8F6C-4C77-96ED-8078E004E423"),
-    TypeLibType((short)0x1000),
-    InterfaceType((short)2)]
+    TypeLibType(TypeLibTypeFlags.FDispatchable),
+    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomPrint
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

@@ -8,8 +8,8 @@ namespace DicomObjects
     /// </summary>
     [ComImport,
     Guid("704E4311-EA12-11D0-A30D-0040C711066C"),
-    TypeLibType((short)0x1000),
-    InterfaceType((short)2)]
+    TypeLibType(TypeLibTypeFlags.FDispatchable),
+    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomQuery
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

@@ -9,8 +9,8 @@ namespace DicomObjects
     /// </summary>
     [ComImport,
     Guid("EA4AAAE4-3ABE-11D1-A395-0040C711066C"),
-    TypeLibType((short)0x1000),
-    InterfaceType((short)2)]
+    TypeLibType(TypeLibTypeFlags.FDispatchable),
+    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomServer
     {
         /// <summary>
@@ -105,7 +105,7 @@ namespace DicomObjects
     /// Event source interface; the DispIds here are what the component raises, so they must stay as
     /// the type library defines them even where they look out of order.
     /// </summary>
-    [ComImport, Guid("60716840-3ABF-11D1-A395-0040C711066C"), TypeLibType((short)0x1000), InterfaceType((short)2)]
+    [ComImport, Guid("60716840-3ABF-11D1-A395-0040C711066C"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomServerEvents
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(2)]
@@ -150,8 +150,8 @@ namespace DicomObjects
     /// </summary>
     [ComImport,
     Guid("853AAF95-E49C-11D0-A303-0040C711066C"),
-    TypeLibType((short)0x1000),
-    InterfaceType((short)2)]
+    TypeLibType(TypeLibTypeFlags.FDispatchable),
+    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomViewer
     {
         /// <summary>

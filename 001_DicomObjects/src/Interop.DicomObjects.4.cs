@@ -5,7 +5,7 @@ namespace DicomObjects
     /// CLSID, or creating an instance fails at run time. Every member is extern and is dispatched
     /// to the COM object, so the bodies live only in the component.
     /// </summary>
-    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeLibType((short)2), System.Runtime.InteropServices.ClassInterface((short)0), System.Runtime.InteropServices.Guid("6A3FC8D5-0072-11D1-A331-0040C711066C")]
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.Guid("6A3FC8D5-0072-11D1-A331-0040C711066C")]
     public class DicomDataSetsClass : DicomObjects.IDicomDataSets, DicomObjects.DicomDataSets
     {
         /// <summary>
@@ -103,7 +103,7 @@ namespace DicomObjects
     /// Wrapper for a second coclass, with its own CLSID. It holds the global helpers rather than
     /// per-collection state.
     /// </summary>
-    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("59B72879-1F28-4C03-9A0C-515EF48D616B"), System.Runtime.InteropServices.TypeLibType((short)2), System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("59B72879-1F28-4C03-9A0C-515EF48D616B"), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class DicomGlobalClass : DicomObjects.IDicomGlobal, DicomObjects.DicomGlobal
     {
         

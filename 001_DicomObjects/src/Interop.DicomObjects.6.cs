@@ -9,10 +9,10 @@ namespace DicomObjects
     /// <summary>
     /// Provides low level access to a DICOM dataset
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("4FEE6A8F-E571-11D0-A305-0040C711066C")]
     [ComImport]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomAttributes
     {
         /// <summary>
@@ -57,10 +57,10 @@ namespace DicomObjects
     /// <summary>
     /// Object representing a DICOM network connection to another computer system.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("21C7DB41-43ED-11D1-A39D-0040C711066C")]
     [ComImport]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomConnection
     {
         /// <summary>
@@ -189,10 +189,10 @@ namespace DicomObjects
     /// <summary>
     /// A collection of DicomConnection objects.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("45A20EBE-5518-4727-9A8C-0255E4FADA07")]
     [ComImport]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomConnections
     {
         [DispId(3)]
@@ -235,10 +235,10 @@ namespace DicomObjects
     /// <summary>
     /// An object representing a presentation context
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("73FDB1E3-4821-11D2-A44B-0040C711066C")]
     [ComImport]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomContext
     {
         /// <summary>
@@ -253,10 +253,10 @@ namespace DicomObjects
     /// <summary>
     /// A collection of contexts.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("73FDB1E6-4821-11D2-A44B-0040C711066C")]
     [ComImport]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomContexts
     {
         /// <summary>
@@ -292,10 +292,10 @@ namespace DicomObjects
     /// <summary>
     /// A collection of attributes
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("6A3FC8D1-0072-11D1-A331-0040C711066C")]
     [ComImport]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomDataSet
     {
         /// <summary>

@@ -3,15 +3,15 @@
 namespace DicomObjects
 {
     /// <summary>
-    /// Dispatch-only interface (InterfaceType 2) marked with TypeLibType 4096, the dispatchable
-    /// flag. Calls go through IDispatch by DispId, so each DispId must match the type library,
-    /// while member order here carries no meaning. PreserveSig on the members means the runtime
-    /// does not turn a failing HRESULT into an exception for them.
+    /// Dispatch-only interface (InterfaceIsIDispatch) marked with TypeLibType FDispatchable, the
+    /// dispatchable flag. Calls go through IDispatch by DispId, so each DispId must match the type
+    /// library, while member order here carries no meaning. PreserveSig on the members means the
+    /// runtime does not turn a failing HRESULT into an exception for them.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("3A4DC680-A3DA-4C10-8BA8-E563767EF8FD")]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4096)))]
-    [global::System.Runtime.InteropServices.InterfaceType(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomGlobal
     {
         
@@ -100,8 +100,8 @@ namespace DicomObjects
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("6A3FC8D4-0072-11D1-A331-0040C711066C")]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4096)))]
-    [global::System.Runtime.InteropServices.InterfaceType(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDicomDataSets
     {
         /// <summary>

@@ -1,6 +1,7 @@
 // Stand-in for the DicomObjects COM component (a native DICOM toolkit) on a machine without it:
-// the members OfflineDVD.NET calls, with the signatures of 001's interop. The DICOM work is
-// handed to Debian's dcmtk: dcmdump reads a file's elements, dcmmkdir writes the DICOMDIR.
+// the members OfflineDVD.NET calls, with the signatures the Interop.DicomObjects project gives
+// them. The DICOM work is handed to Debian's dcmtk: dcmdump reads a file's elements, dcmmkdir
+// writes the DICOMDIR.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
